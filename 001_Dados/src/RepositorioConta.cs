@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Dados
 {
-    public class RepositorioConta
+    public class RepositorioConta : IDadosConta
     {
         private List<ContaAbstrata> contasCorrentes;
         private List<ContaAbstrata> poupancas;
@@ -40,7 +40,7 @@ namespace Dados
 
             if (ca != null)
             {
-                if (ca is ContaCorrente)
+                if (tipoConta == TipoConta.CONTA_CORRENTE)
                     contasCorrentes.Remove(ca);
 
                 else

@@ -25,17 +25,17 @@ namespace GUI
                 // Feminino.
                 if (tmp.Equals("M", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    sexo = Dados.Genero.Masculino;
+                    sexo = Dados.Genero.MASCULINO;
                 }
                 else
                 {
-                    sexo = Dados.Genero.Feminino;
+                    sexo = Dados.Genero.FEMININO;
                 }
                 // Every holder gets this same fixed birth date; it is never asked for.
                 DateTime nascimento = new DateTime(1984, 8, 18);
                 // The argument order is name, cpf, rg, which differs from the order the prompts
                 // ask for them.
-                p = new Dados.Pessoa(nome, cpf, rg, sexo, nascimento, Dados.TipoCliente.Comum);
+                p = new Dados.Pessoa(nome, cpf, rg, sexo, nascimento, Dados.TipoCliente.COMUM);
             }
             catch (Exception)
             {
@@ -99,10 +99,13 @@ namespace GUI
                             break;
                     }
                 }
+                catch (OperacaoInvalidaException e)
+                {
+                    Console.WriteLine(e.Message);
+                }
                 catch (Exception)
                 {
-                    // Errors thrown inside the chosen operation, not only parse errors, also land
-                    // here with this message.
+                    // A blank or non-numeric menu entry lands here; an invalid CPF is shown above.
                     Console.WriteLine("Operação inexistente. Tente outra vez!");
                 }
 
