@@ -9,6 +9,7 @@ namespace Testes
     public class ProgramTestes
     {
         private const string Ana = "1\nAna Souza\n1234567\n123.456.789-09\nF\n";
+        private const string Bruno = "1\nBruno Lima\n7654321\n987.654.321-00\nm\n";
 
         // Runs GUI.Program.Main on a fresh Fachada with the given typed lines and returns what it printed.
         private static string Rodar(string entrada)
@@ -53,7 +54,7 @@ namespace Testes
         [Fact]
         public void Dois_RemoveCorrentista()
         {
-            Rodar(Ana + "1\nBruno Lima\n7654321\n987.654.321-00\nm\n2\n123.456.789-09\n0\n");
+            Rodar(Ana + Bruno + "2\n123.456.789-09\n0\n");
 
             Assert.Null(Fachada.Instancia.Buscar("123.456.789-09"));
             Assert.NotNull(Fachada.Instancia.Buscar("987.654.321-00"));
@@ -62,7 +63,7 @@ namespace Testes
         [Fact]
         public void Tres_MostraCorrentistaComTodosOsDados()
         {
-            string saida = Rodar(Ana + "1\nBruno Lima\n7654321\n987.654.321-00\nm\n3\n123.456.789-09\n3\n987.654.321-00\n0\n");
+            string saida = Rodar(Ana + Bruno + "3\n123.456.789-09\n3\n987.654.321-00\n0\n");
 
             Assert.Contains("Nome: Ana Souza, RG: 1234567, CPF: 123.456.789-09, Sexo: FEMININO, Nascimento: 18/08/1984, Tipo: COMUM", saida);
             Assert.Contains("Nome: Bruno Lima, RG: 7654321, CPF: 987.654.321-00, Sexo: MASCULINO", saida);
