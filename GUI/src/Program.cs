@@ -20,10 +20,10 @@ namespace GUI
                 string cpf = Console.ReadLine();
                 Console.WriteLine("Digite o Sexo (M/F):");
                 Dados.Genero sexo;
-                string tmp = Console.ReadLine();
+                string sexoDigitado = Console.ReadLine();
                 // Any answer other than M, including an empty line, records the holder as
                 // Feminino.
-                if (tmp.Equals("M", StringComparison.CurrentCultureIgnoreCase))
+                if (sexoDigitado.Equals("M", StringComparison.CurrentCultureIgnoreCase))
                 {
                     sexo = Dados.Genero.MASCULINO;
                 }

@@ -50,16 +50,16 @@ namespace Negocio
         /// </summary>
         public Pessoa Buscar(string cpf)
         {
-            Pessoa msg = null;
+            Pessoa pessoa = null;
             if (!(cpf == null || cpf.Length != 14))
             {
-                msg = colecaoPessoas.Buscar(cpf);
+                pessoa = colecaoPessoas.Buscar(cpf);
             }
             else
             {
                 throw new OperacaoInvalidaException("Erro! CPF inválido!");
             }
-            return msg;
+            return pessoa;
         }
 
 
